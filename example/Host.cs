@@ -36,9 +36,10 @@ public static class Host
             {
                 game.SetPlayerData(line);
             }
-            else if (line == "Rock" || line == "Paper" || line == "Scissors")
+            else
             {
-                typeof(RockPaperScissorsGame).GetMethod("PlayerSelect" + line).Invoke(game, null);
+                // Rock, Paper or Scissors presses that button; any other line changes nothing
+                typeof(RockPaperScissorsGame).GetMethod("PlayerSelect" + line)?.Invoke(game, null);
             }
             Console.WriteLine($"{game.playerNameText.text} [{game.playerChoiceImage.sprite.name}] vs " +
                               $"{game.opponentNameText.text} [{game.opponentChoiceImage.sprite.name}]\n" +

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine: only the members that src/Assets uses, so that the game builds and runs
-// outside Unity. Unity itself is not rebuilt and no scene is written.
+// Stand-in for the Unity engine: only the members that src/Assets uses. Unity itself is not rebuilt.
 using System.Text.Json;
 
 namespace UnityEngine
@@ -23,10 +22,9 @@ namespace UnityEngine
 
     public static class Random
     {
-        // Like Unity's int overload: min inclusive, max exclusive
-        public static int Range(int min, int max)
+        public static int Range(int minInclusive, int maxExclusive)
         {
-            return System.Random.Shared.Next(min, max);
+            return System.Random.Shared.Next(minInclusive, maxExclusive);
         }
     }
 }

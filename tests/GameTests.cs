@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Reflection;
 using Xunit;
+using Choice = RockPaperScissorsGame.Choice;
 
 public class GameTests
 {
@@ -37,10 +39,35 @@ public class GameTests
         string[] result = game.resultText.text.Split('\n');
         Assert.Equal(choice, game.playerChoiceImage.sprite.name);
         Assert.Equal("Opponent chose " + game.opponentChoiceImage.sprite.name, result[1]);
-        Dictionary<string, string> wallets = new Dictionary<string, string>
+        Dictionary<string, string> wallets = new()
         {
             ["Player Wins!"] = "Wallet: $110", ["It's a Draw!"] = "Wallet: $100", ["Opponent Wins!"] = "Wallet: $90"
         };
         Assert.Equal(wallets[result[2]], game.walletBalanceText.text);
+    }
+
+    [Theory]
+    [InlineData(Ann, "Ann", "Wallet: $50", "Bet: $5")]
+    [InlineData("{\"playerName\":\"\",\"walletBalance\":0,\"betAmount\":5}", "Guest", "Wallet: $100", "Bet: $10")]
+    public void StartKeepsDataHandedInBefore(string jsonData, string name, string wallet, string bet)
+    {
+        RockPaperScissorsGame game = Host.StartGame(jsonData);
+        Assert.Equal(name, game.playerNameText.text);
+        Assert.Equal(wallet, game.walletBalanceText.text);
+        Assert.Equal(bet, game.betAmountText.text);
+    }
+
+    [Theory]
+    [InlineData(Choice.Paper, Choice.Paper, "It's a Draw!", 0)]
+    [InlineData(Choice.Rock, Choice.Scissors, "Player Wins!", 10)]
+    [InlineData(Choice.Scissors, Choice.Paper, "Player Wins!", 10)]
+    [InlineData(Choice.Paper, Choice.Rock, "Player Wins!", 10)]
+    [InlineData(Choice.Rock, Choice.Paper, "Opponent Wins!", -10)]
+    public void DetermineWinnerMovesBet(Choice player, Choice opponent, string result, double moved)
+    {
+        RockPaperScissorsGame game = Host.StartGame(null);
+        BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+        Assert.Equal(result, game.GetType().GetMethod("DetermineWinner", flags).Invoke(game, new object[] { player, opponent }));
+        Assert.Equal(100 + moved, game.GetType().GetField("walletBalance", flags).GetValue(game));
     }
 }

@@ -43,6 +43,7 @@ public class RockPaperScissorsGame : MonoBehaviour
     public void SetPlayerData(string jsonData)
     {
         PlayerData data = JsonUtility.FromJson<PlayerData>(jsonData);
+        playerName = data.playerName;
         playerNameText.text = data.playerName;
         walletBalance = data.walletBalance;
         betAmount = data.betAmount;
