@@ -38,7 +38,6 @@ public static class Host
             }
             else
             {
-                // Rock, Paper or Scissors presses that button; any other line changes nothing
                 typeof(RockPaperScissorsGame).GetMethod("PlayerSelect" + line)?.Invoke(game, null);
             }
             Console.WriteLine($"{game.playerNameText.text} [{game.playerChoiceImage.sprite.name}] vs " +

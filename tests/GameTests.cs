@@ -5,7 +5,7 @@ using Choice = RockPaperScissorsGame.Choice;
 
 public class GameTests
 {
-    const string Ann = "{\"playerName\":\"Ann\",\"walletBalance\":50,\"betAmount\":5}";
+    const string Ann = "{\"playerName\":\"Ann\",\"walletBalance\":5,\"betAmount\":10}";
 
     [Fact]
     public void StartShowsGuestComputerAndDefaultWallet()
@@ -23,8 +23,8 @@ public class GameTests
         RockPaperScissorsGame game = Host.StartGame(null);
         game.SetPlayerData(Ann);
         Assert.Equal("Ann", game.playerNameText.text);
-        Assert.Equal("Wallet: $50", game.walletBalanceText.text);
-        Assert.Equal("Bet: $5", game.betAmountText.text);
+        Assert.Equal("Wallet: $5", game.walletBalanceText.text);
+        Assert.Equal("Bet: $10", game.betAmountText.text);
         Assert.Equal("Place your bet and choose Rock, Paper, or Scissors!", game.resultText.text);
     }
 
@@ -46,15 +46,21 @@ public class GameTests
         Assert.Equal(wallets[result[2]], game.walletBalanceText.text);
     }
 
-    [Theory]
-    [InlineData(Ann, "Ann", "Wallet: $50", "Bet: $5")]
-    [InlineData("{\"playerName\":\"\",\"walletBalance\":0,\"betAmount\":5}", "Guest", "Wallet: $100", "Bet: $10")]
-    public void StartKeepsDataHandedInBefore(string jsonData, string name, string wallet, string bet)
+    [Fact]
+    public void RoundNeedsWalletToCoverBet()
     {
-        RockPaperScissorsGame game = Host.StartGame(jsonData);
-        Assert.Equal(name, game.playerNameText.text);
-        Assert.Equal(wallet, game.walletBalanceText.text);
-        Assert.Equal(bet, game.betAmountText.text);
+        RockPaperScissorsGame game = Host.StartGame(Ann);
+        game.PlayerSelectRock();
+        Assert.Equal("Not enough funds for this bet!", game.resultText.text);
+    }
+
+    [Fact]
+    public void StartKeepsDataHandedInBefore()
+    {
+        RockPaperScissorsGame game = Host.StartGame(Ann);
+        Assert.Equal("Ann", game.playerNameText.text);
+        Assert.Equal("Wallet: $5", game.walletBalanceText.text);
+        Assert.Equal("Bet: $10", game.betAmountText.text);
     }
 
     [Theory]

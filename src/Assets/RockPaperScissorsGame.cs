@@ -97,6 +97,12 @@ public class RockPaperScissorsGame : MonoBehaviour
     // Play the game: random opponent choice and determine winner
     private void PlayGame()
     {
+        if (betAmount > walletBalance)
+        {
+            resultText.text = "Not enough funds for this bet!";
+            return;
+        }
+
         opponentChoice = (Choice)Random.Range(0, 3);
         SetOpponentChoiceImage();
 
