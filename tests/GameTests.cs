@@ -7,13 +7,15 @@ public class GameTests
 {
     const string Ann = "{\"playerName\":\"Ann\",\"walletBalance\":5,\"betAmount\":10}";
 
-    [Fact]
-    public void StartShowsGuestComputerAndDefaultWallet()
+    [Theory]
+    [InlineData(null, "Guest", "Wallet: $100")]
+    [InlineData(Ann, "Ann", "Wallet: $5")]
+    public void StartShowsPlayerOrGuestComputerWalletAndBet(string jsonData, string name, string wallet)
     {
-        RockPaperScissorsGame game = Host.StartGame(null);
-        Assert.Equal("Guest", game.playerNameText.text);
+        RockPaperScissorsGame game = Host.StartGame(jsonData);
+        Assert.Equal(name, game.playerNameText.text);
         Assert.Equal("Computer", game.opponentNameText.text);
-        Assert.Equal("Wallet: $100", game.walletBalanceText.text);
+        Assert.Equal(wallet, game.walletBalanceText.text);
         Assert.Equal("Bet: $10", game.betAmountText.text);
     }
 
@@ -52,15 +54,6 @@ public class GameTests
         RockPaperScissorsGame game = Host.StartGame(Ann);
         game.PlayerSelectRock();
         Assert.Equal("Not enough funds for this bet!", game.resultText.text);
-    }
-
-    [Fact]
-    public void StartKeepsDataHandedInBefore()
-    {
-        RockPaperScissorsGame game = Host.StartGame(Ann);
-        Assert.Equal("Ann", game.playerNameText.text);
-        Assert.Equal("Wallet: $5", game.walletBalanceText.text);
-        Assert.Equal("Bet: $10", game.betAmountText.text);
     }
 
     [Theory]
